@@ -285,7 +285,7 @@ namespace ThemeSlots
 
             foreach (String fileName in files)
             {
-                cmbLayout.Items.Add(fileName.Substring(fileName.LastIndexOf(@"\") + 1).Replace(".preview", ""));
+                cmbLayout.Items.Add(Path.GetFileNameWithoutExtension(fileName));
             }
 
             if (files.Length > 0)

@@ -102,7 +102,7 @@ namespace ThemeSlots.Controls
 			}
 
 			SlotPicker picker;
-			SPColorSlot[] allSlots = SPColor.GetAllSlots();
+			SPColorSlot[] allSlots = SPColor.GetAllSlots().ToArray();
 			foreach (SPColorSlot slot in allSlots)
 			{
 				picker = new SlotPicker();
@@ -167,7 +167,7 @@ namespace ThemeSlots.Controls
         private void CreateAllPickerControls()
         {
 			SlotPicker picker;
-			SPColorSlot[] allSlots = SPColor.GetAllSlots();
+			SPColorSlot[] allSlots = SPColor.GetAllSlots().ToArray();
 			foreach (SPColorSlot slot in allSlots)
 			{
 				picker = new SlotPicker();

@@ -1,0 +1,8 @@
+namespace ThemeSlots
+{
+    public enum SPThemeErrorType
+    {
+        Error,
+        Warning
+    }
+}
