@@ -75,6 +75,7 @@ namespace ThemeSlots
             this.btnPreviewSlot1 = new ColorButton();
             this.btnRefreshErrors = new System.Windows.Forms.Button();
             this.btnRefreshPreview = new System.Windows.Forms.Button();
+            this.lnkRefreshPreview = new System.Windows.Forms.LinkLabel();
             this.pbImage = new System.Windows.Forms.PictureBox();
             this.btnRecolor = new System.Windows.Forms.Button();
             this.toolTipRecolor = new System.Windows.Forms.ToolTip(this.components);
@@ -726,6 +727,18 @@ namespace ThemeSlots
             this.btnRefreshPreview.UseVisualStyleBackColor = true;
             this.btnRefreshPreview.Click += new System.EventHandler(this.btnRefreshPreview_Click);
             // 
+            // lnkRefreshPreview
+            // 
+            this.lnkRefreshPreview.AccessibleName = "Refresh preview";
+            this.lnkRefreshPreview.AutoSize = true;
+            this.lnkRefreshPreview.Location = new System.Drawing.Point(826, 38);
+            this.lnkRefreshPreview.Name = "lnkRefreshPreview";
+            this.lnkRefreshPreview.Size = new System.Drawing.Size(44, 13);
+            this.lnkRefreshPreview.TabIndex = 121;
+            this.lnkRefreshPreview.TabStop = true;
+            this.lnkRefreshPreview.Text = "Refresh";
+            this.lnkRefreshPreview.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkRefreshPreview_LinkClicked);
+            // 
             // pbImage
             // 
             this.pbImage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -820,6 +833,7 @@ namespace ThemeSlots
             this.Controls.Add(this.lblErrors);
             this.Controls.Add(this.btnRefreshErrors);
             this.Controls.Add(this.btnRefreshPreview);
+            this.Controls.Add(this.lnkRefreshPreview);
             this.Controls.Add(this.lblLayout);
             this.Controls.Add(this.lblPreview);
             this.Controls.Add(this.lblBackgroundImage);
@@ -868,6 +882,7 @@ namespace ThemeSlots
         private System.Windows.Forms.Panel panelBrowser;
         private System.Windows.Forms.WebBrowser webBrowser1;
         private System.Windows.Forms.Button btnRefreshPreview;
+        private System.Windows.Forms.LinkLabel lnkRefreshPreview;
         private System.Windows.Forms.TextBox txtRatio;
         private System.Windows.Forms.TextBox txtForeground;
         private System.Windows.Forms.TextBox txtBackground;

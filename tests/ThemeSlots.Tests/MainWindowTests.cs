@@ -164,6 +164,10 @@ namespace ThemeSlots.Tests
             Palette.GetSlot("HeaderSubtleText").StringValue = "#010203";
             Click("btnRefreshPreview");
             Assert.Contains("<div style='color:#010203;", PreviewPage);
+            Palette.GetSlot("HeaderSubtleText").StringValue = "#040506";
+            LinkLabel link = Get<LinkLabel>("lnkRefreshPreview");
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+            Assert.Contains("<div style='color:#040506;", PreviewPage);
         }
 
         [Fact]
