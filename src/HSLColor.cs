@@ -95,7 +95,7 @@ namespace ThemeSlots
 
         static int ToByte(float channel)
         {
-            return (int)Math.Round(Math.Max(0f, Math.Min(1f, channel)) * 255);
+            return (int)Math.Round(channel * 255);
         }
     }
 }

@@ -39,9 +39,9 @@ namespace ThemeSlots.Tests
             return Get<T>(Form, name);
         }
 
-        public void Call(string method)
+        public static void Call(object owner, string method, params object[] args)
         {
-            Form.GetType().GetMethod(method, Private).Invoke(Form, null);
+            owner.GetType().GetMethod(method, Private).Invoke(owner, args);
         }
 
         public void Click(string name)

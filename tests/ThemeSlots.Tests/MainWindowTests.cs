@@ -82,7 +82,7 @@ namespace ThemeSlots.Tests
                 Get<NumericUpDown>(dialog, "nudGreen").Value = 10;
                 Get<Button>(dialog, "btnOK").PerformClick();
             };
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { System.EventArgs.Empty });
+            Call(button, "OnClick", System.EventArgs.Empty);
             Assert.Equal(Color.FromArgb(200, 255, 10, 255), Palette.GetSlot("PageBackground").Color);
         }
 
@@ -166,7 +166,7 @@ namespace ThemeSlots.Tests
             Assert.Contains("<div style='color:#010203;", PreviewPage);
             Palette.GetSlot("HeaderSubtleText").StringValue = "#040506";
             LinkLabel link = Get<LinkLabel>("lnkRefreshPreview");
-            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+            Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
             Assert.Contains("<div style='color:#040506;", PreviewPage);
         }
 
@@ -178,8 +178,8 @@ namespace ThemeSlots.Tests
                 bitmap.Save(jpeg, ImageFormat.Jpeg);
             }
             Get<SPTheme>("spTheme").ImageFile = jpeg;
-            Call("RefreshImage");
-            Call("RefreshPreview");
+            Call(Form, "RefreshImage");
+            Call(Form, "RefreshPreview");
             Assert.NotNull(Get<PictureBox>("pbImage").Image);
             string image = Get<string>("TempImageFileName");
             Assert.Contains(image, PreviewPage);
