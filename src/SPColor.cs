@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 
 namespace ThemeSlots
@@ -47,9 +48,9 @@ namespace ThemeSlots
         {
             get
             {
-                // Only a bcs: line in the config sets the name; when it stays unset, the
-                // comparison against an empty string is false and GetSlot is called with null.
-                if (baseColorSlotName != "") {
+                // Only a bcs: line in the config sets the name; when it stays unset, there is no
+                // base slot.
+                if (!string.IsNullOrEmpty(baseColorSlotName)) {
                     return GetSlot(baseColorSlotName);
                 }
                 return null;
@@ -804,7 +805,7 @@ namespace ThemeSlots
                     cssValue = ColorUtil.GetColorHEX(color, true);
                 } else {
                     string hexString = "rgba({0},{1},{2},{3})";
-                    cssValue = string.Format(hexString, color.R, color.G, color.B, opacity.ToString("0.00"));
+                    cssValue = string.Format(hexString, color.R, color.G, color.B, opacity.ToString("0.00", CultureInfo.InvariantCulture));
                 }                
             }
 

@@ -18,11 +18,10 @@ namespace ThemeSlots
             }
             set
             {
-                // The old image is disposed before any new file is loaded, so a path that is
-                // missing or empty clears the image, the name and the path.
-                if (image != null) {
-                    image.Dispose();
-                }
+                // The old image is disposed only after the new file has loaded, so a file that is
+                // not an image keeps the old one; a path that is missing or empty clears the
+                // image, the name and the path.
+                Image oldImage = image;
                 if(value != "" && System.IO.File.Exists( value )) {
                     image = Image.FromFile(value);
                     // The name is the text after the last backslash, so forward-slash paths keep
@@ -33,6 +32,9 @@ namespace ThemeSlots
                     image = null;
                     imageName = "";
                     imageFile = "";
+                }
+                if (oldImage != null) {
+                    oldImage.Dispose();
                 }
             }
         }

@@ -212,6 +212,7 @@ namespace ThemeSlots
             }
             catch (Exception ex)
             {
+                okRefreshPreview = true;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -933,7 +934,7 @@ namespace ThemeSlots
                 newHueDouble += (double)newHue;
                 newHue = (float)newHueDouble;
 
-                float newSaturation = newHSL.Luminance;
+                float newSaturation = newHSL.Saturation;
 
                 float newLuminance = newHSL.Luminance + (slotHSL.Luminance - oldHSL.Luminance);
 

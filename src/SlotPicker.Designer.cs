@@ -73,7 +73,10 @@ namespace ThemeSlots
 		{
 			txtSlotValue.Focus();
 			this.Color = colorButton1.Color;
+			bool triggerEvents = TriggerEvents;
+			TriggerEvents = false;
 			txtSlotValue.Text = ColorUtil.GetColorHEX(Color, true);
+			TriggerEvents = triggerEvents;
 		}
 
 		private void UpdateSlot()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -53,6 +54,28 @@ namespace ThemeSlots.Tests
                 ((Button)item).PerformClick();
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs the action while each window that it opens over the main one is answered as a
+        /// user would: a file dialog opens the name set on it, a message box is closed.
+        /// </summary>
+        public void Answering(Action action)
+        {
+            EventHandler answer = (s, e) => {
+                foreach (Form window in Application.OpenForms.Cast<Form>().Where(w => w != Form).ToArray()) {
+                    Button button = window.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "OK");
+                    if (button != null) {
+                        button.PerformClick();
+                    }
+                }
+            };
+            Application.Idle += answer;
+            try {
+                action();
+            } finally {
+                Application.Idle -= answer;
+            }
         }
 
         public SPColor Palette

@@ -77,6 +77,8 @@ namespace ThemeSlots.Tests
             ColorButton button = Get<ColorButton>(picker, "colorButton1");
             ColorPickerAlpha dialog = Get<ColorPickerAlpha>("colorPickerDialog");
             Assert.Same(dialog, button.ColorPickerDialog);
+            int changes = 0;
+            picker.OnColorChanged += (s, e) => changes++;
             dialog.Shown += (s, e) => {
                 Get<NumericUpDown>(dialog, "nudAlpha").Value = 200;
                 Get<NumericUpDown>(dialog, "nudGreen").Value = 10;
@@ -84,6 +86,8 @@ namespace ThemeSlots.Tests
             };
             Call(button, "OnClick", System.EventArgs.Empty);
             Assert.Equal(Color.FromArgb(200, 255, 10, 255), Palette.GetSlot("PageBackground").Color);
+            Assert.Equal(1, changes);
+            Assert.Equal(Color.White.ToArgb(), picker.PreviousColor.ToArgb());
         }
 
         [Fact]
@@ -138,10 +142,24 @@ namespace ThemeSlots.Tests
             Assert.Equal(green, Palette.GetSlot("Hyperlink").Color);
             Assert.Equal(green, Palette.BaseColorSlot.Color);
             Assert.InRange(HSLColor.FromRgbColor(Palette.GetSlot("HyperlinkActive").Color).Hue, 127f, 134f);
+            Assert.InRange(HSLColor.FromRgbColor(Palette.GetSlot("HyperlinkActive").Color).Saturation, 0.48f, 0.53f);
             Assert.Equal("#FFC4262E", Palette.GetSlot("ErrorText").StringValue);
             Assert.Equal("#FF3B3B3B", Palette.GetSlot("BodyText").StringValue);
             Assert.Equal(0x80, Palette.GetSlot("SelectionBackground").Color.A);
             Assert.False(Palette.UndoLastChange());
+        }
+
+        [Fact]
+        public void AFileThatFailsToOpenLeavesThePreviewFollowingTheSlots()
+        {
+            string text = Path.Combine(Path.GetTempPath(), "themeslots-test.txt");
+            File.WriteAllText(text, "");
+            Get<OpenFileDialog>("openFileDialog").FileName = text;
+            Answering(() => Click("openToolStripMenuItem"));
+            File.Delete(text);
+
+            Get<TextBox>(Picker("BodyText"), "txtSlotValue").Text = "#102030";
+            Assert.Contains("#102030", PreviewPage);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -28,6 +29,22 @@ namespace ThemeSlots.Tests
             Assert.Equal("EmphasisBackground", palette.BaseColorSlot.Name);
             Assert.True(palette.IsSlotConsistent("ErrorText"));
             Assert.Equal("Page Background", palette.GetSlot("PageBackground").DisplayName);
+        }
+
+        [Fact]
+        public void AConfigWithoutABaseSlotLineHasNoBaseSlot()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "themeslots-test");
+            string current = Environment.CurrentDirectory;
+            Directory.CreateDirectory(Path.Combine(folder, "Config"));
+            File.WriteAllLines(Path.Combine(folder, "Config", "slots.cfg"), File.ReadAllLines(Path.Combine(current, "Config", "slots.cfg")).Where(l => !l.StartsWith("bcs:")));
+            Environment.CurrentDirectory = folder;
+            try {
+                Assert.Null(Shipped().BaseColorSlot);
+            } finally {
+                Environment.CurrentDirectory = current;
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
@@ -91,6 +108,7 @@ namespace ThemeSlots.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             try {
                 Assert.Equal(2, Shipped().GetErrors().Count);
+                Assert.Equal("rgba(255,255,255,0.85)", Shipped().GetSlot("BackgroundOverlay").GetCSSValue());
             } finally {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
