@@ -62,9 +62,9 @@ namespace ThemeSlots
             this.panelColorSlots = new System.Windows.Forms.Panel();
             this.slotTreeView1 = new ThemeSlots.Controls.SlotTreeView();
             this.lblLayout = new System.Windows.Forms.Label();
-            this.lvlPreviewSlot1 = new System.Windows.Forms.Label();
-            this.lvlPreviewSlot2 = new System.Windows.Forms.Label();
-            this.lvlPreviewSlot3 = new System.Windows.Forms.Label();
+            this.lblPreviewSlot1 = new System.Windows.Forms.Label();
+            this.lblPreviewSlot2 = new System.Windows.Forms.Label();
+            this.lblPreviewSlot3 = new System.Windows.Forms.Label();
             this.cmbPreviewSlot1 = new System.Windows.Forms.ComboBox();
             this.cmbPreviewSlot2 = new System.Windows.Forms.ComboBox();
             this.cmbPreviewSlot3 = new System.Windows.Forms.ComboBox();
@@ -569,32 +569,32 @@ namespace ThemeSlots
             this.lblLayout.TabIndex = 58;
             this.lblLayout.Text = "Layout:";
             // 
-            // lvlPreviewSlot1
+            // lblPreviewSlot1
             // 
-            this.lvlPreviewSlot1.AutoSize = true;
-            this.lvlPreviewSlot1.Location = new System.Drawing.Point(3, 35);
-            this.lvlPreviewSlot1.Name = "lvlPreviewSlot1";
-            this.lvlPreviewSlot1.Size = new System.Drawing.Size(72, 13);
-            this.lvlPreviewSlot1.TabIndex = 0;
-            this.lvlPreviewSlot1.Text = "PreviewSlot 1";
+            this.lblPreviewSlot1.AutoSize = true;
+            this.lblPreviewSlot1.Location = new System.Drawing.Point(3, 35);
+            this.lblPreviewSlot1.Name = "lblPreviewSlot1";
+            this.lblPreviewSlot1.Size = new System.Drawing.Size(72, 13);
+            this.lblPreviewSlot1.TabIndex = 0;
+            this.lblPreviewSlot1.Text = "PreviewSlot 1";
             // 
-            // lvlPreviewSlot2
+            // lblPreviewSlot2
             // 
-            this.lvlPreviewSlot2.AutoSize = true;
-            this.lvlPreviewSlot2.Location = new System.Drawing.Point(3, 75);
-            this.lvlPreviewSlot2.Name = "lvlPreviewSlot2";
-            this.lvlPreviewSlot2.Size = new System.Drawing.Size(72, 13);
-            this.lvlPreviewSlot2.TabIndex = 0;
-            this.lvlPreviewSlot2.Text = "PreviewSlot 2";
+            this.lblPreviewSlot2.AutoSize = true;
+            this.lblPreviewSlot2.Location = new System.Drawing.Point(3, 75);
+            this.lblPreviewSlot2.Name = "lblPreviewSlot2";
+            this.lblPreviewSlot2.Size = new System.Drawing.Size(72, 13);
+            this.lblPreviewSlot2.TabIndex = 0;
+            this.lblPreviewSlot2.Text = "PreviewSlot 2";
             // 
-            // lvlPreviewSlot3
+            // lblPreviewSlot3
             // 
-            this.lvlPreviewSlot3.AutoSize = true;
-            this.lvlPreviewSlot3.Location = new System.Drawing.Point(3, 115);
-            this.lvlPreviewSlot3.Name = "lvlPreviewSlot3";
-            this.lvlPreviewSlot3.Size = new System.Drawing.Size(72, 13);
-            this.lvlPreviewSlot3.TabIndex = 0;
-            this.lvlPreviewSlot3.Text = "PreviewSlot 3";
+            this.lblPreviewSlot3.AutoSize = true;
+            this.lblPreviewSlot3.Location = new System.Drawing.Point(3, 115);
+            this.lblPreviewSlot3.Name = "lblPreviewSlot3";
+            this.lblPreviewSlot3.Size = new System.Drawing.Size(72, 13);
+            this.lblPreviewSlot3.TabIndex = 0;
+            this.lblPreviewSlot3.Text = "PreviewSlot 3";
             // 
             // cmbPreviewSlot1
             // 
@@ -642,9 +642,9 @@ namespace ThemeSlots
             this.panel1.Controls.Add(this.cmbPreviewSlot3);
             this.panel1.Controls.Add(this.cmbPreviewSlot2);
             this.panel1.Controls.Add(this.cmbPreviewSlot1);
-            this.panel1.Controls.Add(this.lvlPreviewSlot3);
-            this.panel1.Controls.Add(this.lvlPreviewSlot2);
-            this.panel1.Controls.Add(this.lvlPreviewSlot1);
+            this.panel1.Controls.Add(this.lblPreviewSlot3);
+            this.panel1.Controls.Add(this.lblPreviewSlot2);
+            this.panel1.Controls.Add(this.lblPreviewSlot1);
             this.panel1.Location = new System.Drawing.Point(1049, 361);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(148, 214);
@@ -760,7 +760,7 @@ namespace ThemeSlots
             this.btnRecolor.TabIndex = 1;
             this.btnRecolor.Text = "Recolor";
             this.btnRecolor.UseVisualStyleBackColor = true;
-            this.btnRecolor.Click += new System.EventHandler(this.button1_Click);
+            this.btnRecolor.Click += new System.EventHandler(this.btnRecolor_Click);
             // 
             // toolTipRecolor
             // 
@@ -913,9 +913,9 @@ namespace ThemeSlots
         private System.Windows.Forms.Panel panelColorSlots;
         private ThemeSlots.Controls.SlotTreeView slotTreeView1;
         private System.Windows.Forms.Label lblLayout;
-        private System.Windows.Forms.Label lvlPreviewSlot1;
-        private System.Windows.Forms.Label lvlPreviewSlot2;
-        private System.Windows.Forms.Label lvlPreviewSlot3;
+        private System.Windows.Forms.Label lblPreviewSlot1;
+        private System.Windows.Forms.Label lblPreviewSlot2;
+        private System.Windows.Forms.Label lblPreviewSlot3;
         private System.Windows.Forms.ComboBox cmbPreviewSlot1;
         private System.Windows.Forms.ComboBox cmbPreviewSlot2;
         private System.Windows.Forms.ComboBox cmbPreviewSlot3;

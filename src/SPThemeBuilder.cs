@@ -893,7 +893,7 @@ namespace ThemeSlots
         /// Recolour handler. It shifts every slot that is neither neutral nor consistent from the
         /// current base colour towards the one picked in cbtnBaseColor.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnRecolor_Click(object sender, EventArgs e)
         {
             Color baseColor = spTheme.spColor.BaseColorSlot.Color;
             HSLColor oldHSL = HSLColor.FromRgbColor(baseColor);
