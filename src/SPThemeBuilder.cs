@@ -315,8 +315,8 @@ namespace ThemeSlots
             String fileToRead = string.Format(fileForm,
                 System.Environment.CurrentDirectory, cmbLayout.SelectedItem);
 
-            const int sectionHTMLIndex = 2;
-            const int sectionCSSIndex = 3;
+            const int sectionCSSIndex = 2;
+            const int sectionHTMLIndex = 3;
             // The 660 x 495 px div plus its 1 px border is 662 x 497. That fits in the 681 x 517
             // browser, whose scroll bars are turned off.
             const int T_HEIGHT_VALUE = 495;
@@ -368,10 +368,9 @@ namespace ThemeSlots
 
 
             // The third non-empty section goes inside the style element and the fourth goes inside
-            // the page div, whatever the two index constants are named. A layout file needs at
-            // least four non-empty sections. The split drops empty ones, which shifts the later
-            // indices.
-            string myNewSourceCode = templateCode + source[sectionHTMLIndex] + templateCode2 + source[sectionCSSIndex] + templateCode3;
+            // the page div. A layout file needs at least four non-empty sections. The split drops
+            // empty ones, which shifts the later indices.
+            string myNewSourceCode = templateCode + source[sectionCSSIndex] + templateCode2 + source[sectionHTMLIndex] + templateCode3;
             myNewSourceCode = myNewSourceCode.Replace("[T_CONTRAST_RULE_CONTENT]", spTheme.spColor.ContrastRuleContent);
             myNewSourceCode = myNewSourceCode.Replace("[BRANDSTRING]", "Brand");
             myNewSourceCode = myNewSourceCode.Replace("[SUITELINK1]", "First Item");
