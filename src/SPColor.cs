@@ -796,7 +796,7 @@ namespace ThemeSlots
         {
             Color color = ThemeColor.Color;
             // Only used for translucent colours, for example A=128 gives rgba(r,g,b,0.50).
-            float opacity = (float)color.A / 255f;
+            float opacity = color.A / 255f;
             string cssValue = "";
             if (color.A == 255) {
                 cssValue = ColorUtil.GetColorHEX(color, true);
@@ -804,8 +804,8 @@ namespace ThemeSlots
                 if (forceHex) {
                     cssValue = ColorUtil.GetColorHEX(color, true);
                 } else {
-                    string hexString = "rgba({0},{1},{2},{3})";
-                    cssValue = string.Format(hexString, color.R, color.G, color.B, opacity.ToString("0.00", CultureInfo.InvariantCulture));
+                    string rgbaFormat = "rgba({0},{1},{2},{3})";
+                    cssValue = string.Format(rgbaFormat, color.R, color.G, color.B, opacity.ToString("0.00", CultureInfo.InvariantCulture));
                 }                
             }
 

@@ -52,9 +52,7 @@ namespace ThemeSlots
 
             if (fileStr.StartsWith("VERSION"))
             {
-                string temp = fileStr;
-
-                String[] strlist = temp.Split(new String[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                String[] strlist = fileStr.Split(new String[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
                 String versionNumber = strlist[1].Trim();
 
                 configVersion = GeneralUtil.ConvertToDouble(versionNumber);
@@ -928,10 +926,7 @@ namespace ThemeSlots
 
                 // Hue keeps its offset from the base. Slot hue 200 with old base 180 and new base
                 // 30 gives 50. No wrap into 0 to 360 is done here.
-                float newHue = slotHSL.Hue - oldHSL.Hue;
-                double newHueDouble = (double)newHSL.Hue;
-                newHueDouble += (double)newHue;
-                newHue = (float)newHueDouble;
+                float newHue = newHSL.Hue + (slotHSL.Hue - oldHSL.Hue);
 
                 float newSaturation = newHSL.Saturation;
 
